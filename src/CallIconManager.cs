@@ -96,13 +96,13 @@ public class CallIconManager : MonoBehaviour
             if(DataCtrl.dataCtrl.gold >= DataCtrl.dataCtrl.addPowerCost
                 || DataCtrl.dataCtrl.gold >= DataCtrl.dataCtrl.handHpCostLong
                 || DataCtrl.dataCtrl.gold >= DataCtrl.dataCtrl.handHpRestoreCostLong
-                || DataCtrl.dataCtrl.gold >= DataCtrl.dataCtrl.criticalPercentageCost)
+                || DataCtrl.dataCtrl.gold >= DataCtrl.dataCtrl.criticalPowerCostLong)
             {
                 CallIconForUpgradeNum = 1;
             }
-            else if(DataCtrl.dataCtrl.gold >= DataCtrl.dataCtrl.criticalPowerCostLong && DataCtrl.dataCtrl.criticalPercentage < 1000)
+            else if(DataCtrl.dataCtrl.gold >= DataCtrl.dataCtrl.criticalPercentageCost && DataCtrl.dataCtrl.criticalPercentage < 1000)
             {
-                // Critical power counts only while criticalPercentage is under 1000, and relic
+                // Critical chance counts only while criticalPercentage is under 1000, and relic
                 // speed only while speedLv is under 10.
                 CallIconForUpgradeNum = 1;
             }

@@ -779,9 +779,7 @@ public class ChallangeMananger : MonoBehaviour
         else if (DataCtrl.dataCtrl.isTitanium == 1)
         {
             DataCtrl.dataCtrl.TitaniumLv++;
-            // This step is 40000, while the base max HP for this kind is 400000. Every other kind
-            // steps by its own base max HP.
-            DataCtrl.dataCtrl.TitaniumMaxHp += 40000;
+            DataCtrl.dataCtrl.TitaniumMaxHp += 400000;
             DataCtrl.dataCtrl.TitaniumDamage++;
             if (DataCtrl.dataCtrl.TitaniumLv > 2)
                 DataCtrl.dataCtrl.TitaniumReward += 4000000;

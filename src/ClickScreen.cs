@@ -541,10 +541,10 @@ public class ClickScreen : MonoBehaviour
     {
         HpSlider.GetComponent<Slider>().maxValue = DataCtrl.dataCtrl.maxHp;
 
-        // Random.Range with ints gives 0 to 999. The compare is <=, so a criticalPercentage of 50
-        // matches 51 of the 1000 outcomes.
+        // Random.Range with ints gives 0 to 999, so a criticalPercentage of 50 matches 50 of the
+        // 1000 outcomes.
         criticalRange = Random.Range(0, 1000);
-        if(criticalRange <= DataCtrl.dataCtrl.criticalPercentage) {
+        if(criticalRange < DataCtrl.dataCtrl.criticalPercentage) {
             isCritical = true;
         }else {
             isCritical = false;

@@ -115,11 +115,12 @@ public class OptionCntl : MonoBehaviour
         if(DataCtrl.dataCtrl.isBGM == 1)
         {
             DataCtrl.dataCtrl.isBGM = 0;
-            // All three background tracks are stopped, so it does not matter which one was
+            // All four background tracks are stopped, so it does not matter which one was
             // playing.
             AudioManager.audioManager.AudioIdleStop();
             AudioManager.audioManager.AudioFeverStop();
             AudioManager.audioManager.AudioChallangeStop();
+            AudioManager.audioManager.AudioGoldBarModeStop();
         }
         else if(DataCtrl.dataCtrl.isBGM == 0)
         {
@@ -174,7 +175,7 @@ public class OptionCntl : MonoBehaviour
         {
             ShakingClickText.text = "OFF";
         }
-        else if (DataCtrl.dataCtrl.shakingClick == 1f)
+        else if (DataCtrl.dataCtrl.shakingClick > 0f)
         {
             ShakingClickText.text = "ON";
         }
@@ -182,7 +183,7 @@ public class OptionCntl : MonoBehaviour
         {
             ShakingDestroyText.text = "OFF";
         }
-        else if (DataCtrl.dataCtrl.shakingDestroy == 1f)
+        else if (DataCtrl.dataCtrl.shakingDestroy > 0f)
         {
             ShakingDestroyText.text = "ON";
         }

@@ -110,9 +110,8 @@ public class UnityAdsManager : MonoBehaviour
 
                 ChallangeMananger.challangeManager.AdsRewardSkipped();
                 break;
-            // Unlike the other two handlers, a failed view here still calls RewardBtn.
             case ShowResult.Failed:
-                ChallangeMananger.challangeManager.RewardBtn();
+                ChallangeMananger.challangeManager.AdsRewardSkipped();
                 break;
         }
     }
