@@ -1,0 +1,70 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.Advertisements;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts the host on a fresh save of its own, as a new player would.
+/// </summary>
+public abstract class GameTest : IDisposable
+{
+    readonly string prefs = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid() + ".prefs");
+
+    protected GameTest()
+    {
+        Engine.errors.Clear();
+        Advertisement.nextResult = ShowResult.Finished;
+        Program.Start(prefs);
+    }
+
+    protected static DataCtrl Data => DataCtrl.dataCtrl;
+
+    protected static void Do(params string[] commands)
+    {
+        foreach (string command in commands)
+        {
+            Assert.Equal("", Program.Run(command));
+        }
+    }
+
+    protected static void StartMain()
+    {
+        Do("click TitleManager.TouchToStart", "wait 0.5");
+    }
+
+    protected static GameObject Object(string name)
+    {
+        return Engine.Objects.First(o => o.name == name);
+    }
+
+    protected static string Text(string name)
+    {
+        return Object(name).GetComponent<Text>().text;
+    }
+
+    protected static float Value(string name)
+    {
+        return Object(name).GetComponent<Slider>().value;
+    }
+
+    protected static bool Playing(string name)
+    {
+        return Object(name).GetComponent<AudioSource>().isPlaying;
+    }
+
+    protected static string Message()
+    {
+        return Object("Message").activeSelf ? Object("Message").GetComponentInChildren<Text>().text : null;
+    }
+
+    public void Dispose()
+    {
+        File.Delete(prefs);
+        Assert.Empty(Engine.errors);
+    }
+}
