@@ -7,7 +7,8 @@ using UnityEngine.UI;
 
 /// <summary>
 /// What the editor holds for the two scenes: the objects that carry scripts, their tags, the objects
-/// that start inactive and the prefab templates. Every other public field is wired by name.
+/// that start inactive and the prefab templates. Every other public field is wired by name, except the
+/// few that share a name with a different object (Renamed).
 /// </summary>
 public static class Scenes
 {
@@ -81,6 +82,11 @@ public static class Scenes
         "Enemitanium01", "Enemitanium02", "AlienSkull01", "AlienSkull02", "GoldBar01", "GoldBar02",
     };
 
+    static readonly Dictionary<(Type, string), string> Renamed = new Dictionary<(Type, string), string>
+    {
+        [(typeof(BgSkinPanelManager), "GemText")] = "BgPurchaseGemText",
+    };
+
     static Dictionary<string, GameObject> named;
 
     public static void Build(string scene)
@@ -110,7 +116,7 @@ public static class Scenes
             {
                 if (field.GetValue(script) == null && (field.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(field.FieldType)))
                 {
-                    GameObject obj = Get(field.Name);
+                    GameObject obj = Get(Renamed.GetValueOrDefault((script.GetType(), field.Name), field.Name));
                     field.SetValue(script, field.FieldType == typeof(GameObject) ? obj : obj.GetComponent(field.FieldType));
                 }
             }
