@@ -1,0 +1,168 @@
+using System.Globalization;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class ModeTests : GameTest
+{
+    static void Taps(int count, float apart)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            Do("click ClickScreen.ScreenClick", "wait " + apart.ToString(CultureInfo.InvariantCulture));
+        }
+    }
+
+    static float Seconds()
+    {
+        string text = Text("TimeText");
+        return float.Parse(text.Substring(text.IndexOf('>') + 1, text.IndexOf('초') - text.IndexOf('>') - 1), CultureInfo.InvariantCulture);
+    }
+
+    static string Sprite(string name)
+    {
+        return Object(name).GetComponent<Image>().sprite.name;
+    }
+
+    [Fact]
+    public void ChallengeCountsDownAddsTimeForABreakAndTheAdTriplesTheClearReward()
+    {
+        StartMain();
+        Data.power = 1000;
+        Data.speed = 0.2f;
+        Do("click ChallangeMananger.ChallangeOn");
+        Assert.Equal("3", Text("StartTimeText"));
+        Assert.Equal("포기", Text("ChallangeText"));
+        Assert.True(Playing("audioChallange"));
+        Do("wait 3.5");
+        Assert.False(Object("ChllangeStartPanel").activeSelf);
+        Do("wait 11");
+        float left = Seconds();
+        Assert.InRange(left, 18.9f, 19.1f);
+        Do("click ClickScreen.ScreenClick", "wait 0.3");
+        Assert.InRange(Seconds(), left + 9.6f, left + 9.8f);
+        Assert.Equal("10초 추가!", Message());
+        Taps(9, 0.3f);
+        Assert.True(Object("ChllangeClearPanel").activeSelf);
+        Assert.EndsWith("보상: 10,000원", Text("ResultText"));
+
+        long gold = Data.gold;
+        Do("click ChallangeMananger.ShowRewardAds", "click ChallangeMananger.ChallangeOn");
+        Assert.Equal(gold + 30000, Data.gold);
+        Assert.False(Object("ChllangeClearPanel").activeSelf);
+        Assert.Equal(2, Data.thingStage);
+        Assert.Equal("59초 후 도전가능", Text("ChallangeText"));
+        Assert.False(Object("ChllangeStartPanel").activeSelf);
+    }
+
+    [Fact]
+    public void GoldBarModePaysCoinsAndEndsWhenTheGaugeEmpties()
+    {
+        StartMain();
+        Data.goldBarHp = 299;
+        Taps(1, 0.2f);
+        Assert.Equal("Ready!", Text("GoldBarReadyText"));
+        Do("click ClickScreen.GoldBarModeOn", "wait 0.2");
+        Assert.Equal("thinggoldbar", Sprite("SeletedThingImage"));
+        Assert.Equal("0/1,000", Text("HpText"));
+        Assert.True(Playing("audioGoldBarMode"));
+        Taps(1, 0.2f);
+        Assert.Equal("501원", Text("goldText"));
+
+        Do("wait 8.2");
+        Assert.Equal("thingchopstick", Sprite("SeletedThingImage"));
+        Assert.Equal("1/10", Text("HpText"));
+        Assert.Equal(0f, Value("GoldBarSlider"));
+        Assert.True(Playing("audioIdle"));
+        Assert.False(Playing("audioGoldBarMode"));
+    }
+
+    [Fact]
+    public void RandomBoxRewardIsPaidOnceAndTheAdPaysDouble()
+    {
+        StartMain();
+        Data.BG = 0;
+        Data.randomBoxProbability = 100;
+        Data.power = 10;
+        Data.speed = 0.2f;
+        foreach (int times in new[] { 1, 2 })
+        {
+            Taps(1, 0.3f);
+            Do("touch RandomBoxMoveManager");
+            Assert.True(Object("RandomBoxRewardPanel").activeSelf);
+            bool gold = Object("GoldReward").activeSelf;
+            string shown = Text(gold ? "GoldRewardText" : "GemRewardText");
+            long amount = long.Parse(shown.TrimEnd('원', '개'), NumberStyles.AllowThousands);
+            long before = gold ? Data.gold : Data.gem;
+            Do(times == 1 ? "click ClickScreen.GetRandomBoxReward" : "click ClickScreen.ShowRewardAds");
+            Do(times == 1 ? "click ClickScreen.GetRandomBoxReward" : "click ClickScreen.ShowRewardAds");
+            Assert.Equal(before + amount * times, gold ? Data.gold : Data.gem);
+            Assert.False(Object("RandomBoxRewardPanel").activeSelf);
+        }
+    }
+
+    [Fact]
+    public void ChallengeFailAndGiveUpRestoreTheSavedObject()
+    {
+        StartMain();
+        Data.ChopstickLv = 3;
+        Data.chopstickMaxHp = 30;
+        Taps(3, 0.2f);
+        Assert.Equal("3/30", Text("HpText"));
+
+        Do("click ChallangeMananger.ChallangeOn", "wait 0.1");
+        Assert.Equal("0/10", Text("HpText"));
+        Do("wait 34");
+        Assert.True(Object("ChllangeFailPanel").activeSelf);
+        Do("click ChallangeMananger.FailOKBtn", "wait 0.1");
+        Assert.False(Object("ChllangeFailPanel").activeSelf);
+        Assert.Equal("3/30", Text("HpText"));
+        Assert.Equal(1.5f, Value("FeverSlider"));
+
+        Data.ChallangeCoolTime = 0;
+        Do("wait 1", "click ChallangeMananger.ChallangeOn", "wait 0.1");
+        Assert.Equal("0/10", Text("HpText"));
+        Do("click ChallangeMananger.ChallangeOn", "wait 0.1");
+        Assert.Equal("3/30", Text("HpText"));
+        Assert.Equal("59초 후 도전가능", Text("ChallangeText"));
+    }
+
+    [Fact]
+    public void BreakingTheGoldBarEndsTheModeAndRestoresThePreviousObject()
+    {
+        StartMain();
+        Data.goldBarHp = 299;
+        Data.power = 3;
+        Taps(1, 0.2f);
+        Do("click ClickScreen.GoldBarModeOn", "wait 0.2");
+        Assert.Equal("0/1,000", Text("HpText"));
+        Data.power = 1000;
+        long gold = Data.gold;
+        Taps(1, 0.5f);
+        Assert.True(Data.gold >= gold + 10 * 500);
+        Assert.Equal("thingchopstick", Sprite("SeletedThingImage"));
+        Assert.Equal("3/10", Text("HpText"));
+        Assert.Equal(0f, Value("GoldBarSlider"));
+    }
+
+    [Fact]
+    public void TitaniumChallengeStepsMaxHpBy400000AndAFailedAdPaysThePlainReward()
+    {
+        StartMain();
+        Data.thingStage = 11;
+        Data.power = 10000000;
+        Data.maxHandHp = 100000;
+        Data.speed = 0.2f;
+        Do("wait 0.1", "click ChallangeMananger.ChallangeOn", "wait 3.5");
+        Taps(1, 0.3f);
+        Assert.Equal("0/800,000", Text("HpText"));
+        Taps(9, 0.3f);
+        Assert.EndsWith("보상: 400,000,000원", Text("ResultText"));
+
+        long gold = Data.gold;
+        Do("ad failed", "click ChallangeMananger.ShowRewardAds");
+        Assert.Equal(gold + 400000000, Data.gold);
+        Assert.Equal(12, Data.thingStage);
+        Assert.False(Object("ChllangeClearPanel").activeSelf);
+    }
+}
