@@ -8,7 +8,7 @@ using UnityEngine.UI;
 /// <summary>
 /// What the editor holds for the two scenes: the objects that carry scripts, their tags, the objects
 /// that start inactive and the prefab templates. Every other public field is wired by name, except the
-/// few that share a name with a different object (Renamed).
+/// few that share a name with a different object (ObjectName).
 /// </summary>
 public static class Scenes
 {
@@ -82,10 +82,6 @@ public static class Scenes
         "Enemitanium01", "Enemitanium02", "AlienSkull01", "AlienSkull02", "GoldBar01", "GoldBar02",
     };
 
-    static readonly Dictionary<(Type, string), string> Renamed = new Dictionary<(Type, string), string>
-    {
-        [(typeof(BgSkinPanelManager), "GemText")] = "BgPurchaseGemText",
-    };
 
     static Dictionary<string, GameObject> named;
 
@@ -116,7 +112,7 @@ public static class Scenes
             {
                 if (field.GetValue(script) == null && (field.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(field.FieldType)))
                 {
-                    GameObject obj = Get(Renamed.GetValueOrDefault((script.GetType(), field.Name), field.Name));
+                    GameObject obj = Get(ObjectName(script, field.Name));
                     field.SetValue(script, field.FieldType == typeof(GameObject) ? obj : obj.GetComponent(field.FieldType));
                 }
             }
@@ -130,6 +126,15 @@ public static class Scenes
             named["FeverSlider"].GetComponent<Slider>().maxValue = 100;
             named["FeverEffectLine"].GetComponent<Image>().sprite = Resources.Load<Sprite>("fever01");
         }
+    }
+
+    static string ObjectName(MonoBehaviour script, string field)
+    {
+        if (script is BgSkinPanelManager && field == "GemText")
+        {
+            return "BgPurchaseGemText";
+        }
+        return script is ThingUpgrade && field.StartsWith("LockImage") ? "Thing" + field : field;
     }
 
     static GameObject Get(string name)
