@@ -69,6 +69,11 @@ public static class Program
             switch (words[0])
             {
                 case "click":
+                    if (Scenes.Covers.TryGetValue(argument, out string cover) && Engine.Objects.Any(o => o.name == cover && o.activeInHierarchy))
+                    {
+                        Wait(FrameTime);
+                        break;
+                    }
                     string[] parts = argument.Split('.');
                     Component target = Find(parts[0]);
                     (target.GetType().GetMethod(parts[1], Type.EmptyTypes) ?? throw new ArgumentException("no method " + argument)).Invoke(target, null);

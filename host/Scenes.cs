@@ -81,6 +81,15 @@ public static class Scenes
         "Enemitanium01", "Enemitanium02", "AlienSkull01", "AlienSkull02", "GoldBar01", "GoldBar02",
     };
 
+    /// <summary>
+    /// Panels laid over a button in the editor: while the panel is active, a click meant for the
+    /// button lands on the panel instead.
+    /// </summary>
+    public static readonly Dictionary<string, string> Covers = new Dictionary<string, string>
+    {
+        ["ClickScreen.ScreenClick"] = "UIPanel",
+    };
+
     static Dictionary<string, GameObject> named;
 
     public static void Build(string scene)
