@@ -200,8 +200,6 @@ namespace UnityEngine
 
         public Transform transform => gameObject.transform;
 
-        public string tag => gameObject.tag;
-
         public T GetComponent<T>() where T : Component
         {
             return gameObject.GetComponent<T>();

@@ -13,7 +13,7 @@ using Xunit;
 /// </summary>
 public abstract class GameTest : IDisposable
 {
-    readonly string prefs = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid() + ".prefs");
+    protected readonly string prefs = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid() + ".prefs");
 
     protected GameTest()
     {

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -9,7 +8,7 @@ public class ScreenTests : GameTest
     // Starts the host again on this test's save file, as a player reopening the game.
     void StartAgain()
     {
-        Program.Start((string)typeof(GameTest).GetField("prefs", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this));
+        Program.Start(prefs);
     }
 
     [Fact]
