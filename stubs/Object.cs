@@ -12,11 +12,10 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original) where T : Object
         {
-            GameObject source = original as GameObject ?? (original as Component).gameObject;
-            GameObject clone = source.Clone(null);
-            clone.name = source.name + "(Clone)";
+            GameObject clone = (original as GameObject).Clone(null);
+            clone.name = original.name + "(Clone)";
             Engine.Wake(clone);
-            return original is GameObject ? clone as T : clone.GetComponent(original.GetType()) as T;
+            return clone as T;
         }
 
         public static void Destroy(Object obj, float t = 0f)
