@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -37,6 +38,14 @@ public abstract class GameTest : IDisposable
         Do("click TitleManager.TouchToStart", "wait 0.5");
     }
 
+    protected static void Taps(int count, float apart = 0.1f)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            Do("click ClickScreen.ScreenClick", "wait " + apart.ToString(CultureInfo.InvariantCulture));
+        }
+    }
+
     protected static GameObject Object(string name)
     {
         return Engine.Objects.First(o => o.name == name);
@@ -45,6 +54,11 @@ public abstract class GameTest : IDisposable
     protected static string Text(string name)
     {
         return Object(name).GetComponent<Text>().text;
+    }
+
+    protected static string Sprite(string name)
+    {
+        return Object(name).GetComponent<Image>().sprite.name;
     }
 
     protected static float Value(string name)

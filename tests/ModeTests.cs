@@ -5,23 +5,10 @@ using Xunit;
 
 public class ModeTests : GameTest
 {
-    static void Taps(int count, float apart)
-    {
-        for (int i = 0; i < count; i++)
-        {
-            Do("click ClickScreen.ScreenClick", "wait " + apart.ToString(CultureInfo.InvariantCulture));
-        }
-    }
-
     static float Seconds()
     {
         string text = Text("TimeText");
         return float.Parse(text.Substring(text.IndexOf('>') + 1, text.IndexOf('초') - text.IndexOf('>') - 1), CultureInfo.InvariantCulture);
-    }
-
-    static string Sprite(string name)
-    {
-        return Object(name).GetComponent<Image>().sprite.name;
     }
 
     [Fact]

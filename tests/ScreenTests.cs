@@ -102,10 +102,7 @@ public class ScreenTests : GameTest
         Data.criticalPercentage = 0;
         Data.gold = 101000;
         Do("click AddPower.PurchaseAddPower", "click ItemManager.PurchaseGGloves", "wait 0.1");
-        for (int tap = 0; tap < 3; tap++)
-        {
-            Do("click ClickScreen.ScreenClick", "wait 0.1");
-        }
+        Taps(3);
         Do("click PanelOnOffManager.PlayerInfoBtn");
         Assert.True(Object("PlayerInfoPanel").activeSelf);
         Assert.StartsWith("파워: <color=#FF3C3CFF>4</color>\n체력: <color=#1ADF00FF>100</color>\n회복력: <color=#1ADF00FF>+1/초</color>", Text("BasicInfoText"));

@@ -5,11 +5,6 @@ using Xunit;
 
 public class ShopTests : GameTest
 {
-    static string Sprite(string name)
-    {
-        return Object(name).GetComponent<Image>().sprite.name;
-    }
-
     [Fact]
     public void FreeGemsAdPaysThreeGemsAndStartsTheCoolDown()
     {

@@ -30,10 +30,7 @@ public class TapTests : GameTest
         Assert.Equal(1f, Value("HpSlider"));
         Assert.InRange(Value("HandHpSlider"), 99f, 99.2f);
 
-        for (int tap = 2; tap <= 10; tap++)
-        {
-            Do("click ClickScreen.ScreenClick", "wait 0.1");
-        }
+        Taps(9);
 
         Assert.Equal(10 + Data.chopstickReward, Data.gold);
         Assert.Equal("X 1개 격파", Text("DestroyCountUI"));

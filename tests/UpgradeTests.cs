@@ -12,10 +12,7 @@ public class UpgradeTests : GameTest
         Data.maxHandHp = 1000;
         Object("HandHpSlider").GetComponent<Slider>().maxValue = 1000;
         Object("HandHpSlider").GetComponent<Slider>().value = 1000;
-        for (int tap = 1; tap <= 200; tap++)
-        {
-            Do("click ClickScreen.ScreenClick", "wait 0.1");
-        }
+        Taps(200);
 
         Assert.Equal(200f, Value("HpSlider"));
         Assert.True(Object("FeverEffectLine").activeSelf);
