@@ -14,7 +14,7 @@ using UnityEngine.UI;
 /// </summary>
 public static class Program
 {
-    public const float FrameTime = 1f / 60f;
+    const float FrameTime = 1f / 60f;
 
     static void Main(string[] args)
     {
@@ -36,17 +36,12 @@ public static class Program
         Wait(FrameTime);
     }
 
-    public static void Wait(float seconds)
+    static void Wait(float seconds)
     {
         for (int i = (int)Math.Round(seconds / FrameTime); i > 0 && !Engine.quit; i--)
         {
             Engine.Frame(FrameTime);
         }
-    }
-
-    public static T Find<T>() where T : Component
-    {
-        return Engine.Objects.Where(o => o.activeInHierarchy).SelectMany(o => o.GetComponents<T>()).FirstOrDefault();
     }
 
     static Component Find(string typeName)
@@ -117,7 +112,7 @@ public static class Program
         return "";
     }
 
-    public static string Show()
+    static string Show()
     {
         StringBuilder output = new StringBuilder();
         foreach (GameObject obj in Engine.Objects.Where(o => o.activeInHierarchy))
@@ -132,7 +127,7 @@ public static class Program
         return output.AppendLine("sounds: " + string.Join(", ", sounds)).ToString();
     }
 
-    public static string Show(string name)
+    static string Show(string name)
     {
         GameObject obj = Engine.Objects.FirstOrDefault(o => o.name == name);
         if (obj == null)
