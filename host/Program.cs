@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using UnityEngine;
 using UnityEngine.Advertisements;
@@ -36,11 +37,13 @@ public static class Program
         Wait(FrameTime);
     }
 
-    static void Wait(float seconds)
+    // The first frame carries the player's press.
+    static void Wait(float seconds, Action press = null)
     {
         for (int i = (int)Math.Round(seconds / FrameTime); i > 0 && !Engine.quit; i--)
         {
-            Engine.Frame(FrameTime);
+            Engine.Frame(FrameTime, press);
+            press = null;
         }
     }
 
@@ -49,6 +52,28 @@ public static class Program
         Type type = typeof(Program).Assembly.GetType(typeName) ?? throw new ArgumentException("no script " + typeName);
         return Engine.Objects.Where(o => o.activeInHierarchy && o.GetComponents<Component>().Any(type.IsInstanceOfType))
             .Select(o => o.GetComponent(type)).FirstOrDefault() ?? throw new ArgumentException("no active " + typeName);
+    }
+
+    static bool Active(string name)
+    {
+        return Engine.Objects.Any(o => o.name == name && o.activeInHierarchy);
+    }
+
+    // A hidden button takes no press; a covered one passes it to the cover's own button, if any.
+    static Action Press(string button)
+    {
+        if (Scenes.ButtonOn.TryGetValue(button, out string holder) && !Active(holder))
+        {
+            return null;
+        }
+        if (Scenes.Covers.TryGetValue(button, out (string panel, string button) cover) && Active(cover.panel))
+        {
+            return cover.button == null ? null : Press(cover.button);
+        }
+        string[] parts = button.Split('.');
+        Component target = Find(parts[0]);
+        MethodInfo method = target.GetType().GetMethod(parts[1], Type.EmptyTypes) ?? throw new ArgumentException("no method " + button);
+        return () => method.Invoke(target, null);
     }
 
     public static string Run(string line)
@@ -64,30 +89,22 @@ public static class Program
             switch (words[0])
             {
                 case "click":
-                    if (Scenes.Covers.TryGetValue(argument, out string cover) && Engine.Objects.Any(o => o.name == cover && o.activeInHierarchy))
-                    {
-                        Wait(FrameTime);
-                        break;
-                    }
-                    string[] parts = argument.Split('.');
-                    Component target = Find(parts[0]);
-                    (target.GetType().GetMethod(parts[1], Type.EmptyTypes) ?? throw new ArgumentException("no method " + argument)).Invoke(target, null);
-                    Wait(FrameTime);
+                    Wait(FrameTime, Press(argument));
                     break;
                 case "hold":
                     Component button = Find(argument);
-                    ((IPointerDownHandler)button).OnPointerDown(new PointerEventData());
-                    Wait(words.Length > 2 ? float.Parse(words[2], CultureInfo.InvariantCulture) : 1f);
-                    ((IPointerUpHandler)button).OnPointerUp(new PointerEventData());
-                    Wait(FrameTime);
+                    IPointerDownHandler down = (IPointerDownHandler)button;
+                    IPointerUpHandler up = (IPointerUpHandler)button;
+                    Wait(words.Length > 2 ? float.Parse(words[2], CultureInfo.InvariantCulture) : 1f, () => down.OnPointerDown(new PointerEventData()));
+                    Wait(FrameTime, () => up.OnPointerUp(new PointerEventData()));
                     break;
                 case "touch":
-                    Find(argument).gameObject.SendMessage("OnMouseDown");
-                    Wait(FrameTime);
+                    GameObject touched = Find(argument).gameObject;
+                    Wait(FrameTime, () => touched.SendMessage("OnMouseDown"));
                     break;
                 case "key":
-                    Input.Press(Enum.Parse<KeyCode>(argument));
-                    Wait(FrameTime);
+                    KeyCode key = Enum.Parse<KeyCode>(argument);
+                    Wait(FrameTime, () => Input.Press(key));
                     break;
                 case "wait":
                     Wait(float.Parse(argument, CultureInfo.InvariantCulture));

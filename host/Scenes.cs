@@ -84,11 +84,49 @@ public static class Scenes
 
     /// <summary>
     /// Panels laid over a button in the editor: while the panel is active, a click meant for the
-    /// button lands on the panel instead.
+    /// button lands on the panel's own button instead, or on nothing.
     /// </summary>
-    public static readonly Dictionary<string, string> Covers = new Dictionary<string, string>
+    public static readonly Dictionary<string, (string panel, string button)> Covers = new Dictionary<string, (string, string)>
     {
-        ["ClickScreen.ScreenClick"] = "UIPanel",
+        ["ClickScreen.ScreenClick"] = ("UIPanel", "PanelOnOffManager.CloseBtn"),
+        ["ThingUpgrade.SelectLumber"] = ("ThingLockImage01", null),
+        ["ThingUpgrade.SelectBamboo"] = ("ThingLockImage02", null),
+        ["ThingUpgrade.SelectTile"] = ("ThingLockImage03", null),
+        ["ThingUpgrade.SelectBrick"] = ("ThingLockImage04", null),
+        ["ThingUpgrade.SelectMarble"] = ("ThingLockImage05", null),
+        ["ThingUpgrade.SelectGranite"] = ("ThingLockImage06", null),
+        ["ThingUpgrade.SelectSteel"] = ("ThingLockImage07", null),
+        ["ThingUpgrade.SelectAlloy"] = ("ThingLockImage08", null),
+        ["ThingUpgrade.SelectDiamond"] = ("ThingLockImage09", null),
+        ["ThingUpgrade.SelectTitanium"] = ("ThingLockImage10", null),
+        ["ThingUpgrade.SelectChromSteel"] = ("ThingLockImage11", null),
+        ["ThingUpgrade.SelectEnemitanium"] = ("ThingLockImage12", null),
+    };
+
+    /// <summary>
+    /// The object each button sits on: while it is hidden, the button takes no click.
+    /// </summary>
+    public static readonly Dictionary<string, string> ButtonOn = new Dictionary<string, string>
+    {
+        ["ChallangeMananger.RewardBtn"] = "ChllangeClearPanel",
+        ["ChallangeMananger.ShowRewardAds"] = "ChllangeClearPanel",
+        ["ChallangeMananger.FailOKBtn"] = "ChllangeFailPanel",
+        ["ClickScreen.GetRandomBoxReward"] = "RandomBoxRewardPanel",
+        ["ClickScreen.ShowRewardAds"] = "RandomBoxRewardPanel",
+        ["ClickScreen.ExitGame"] = "ExitPanel",
+        ["ClickScreen.CancleExit"] = "ExitPanel",
+        ["AdsMeditationManager.ShowRewardAds"] = "AdsMeditationPanel",
+        ["AdsMeditationManager.MeditationCancleBtn"] = "AdsMeditationPanel",
+        ["BgSkinPanelManager.PurchaseOk"] = "PurchaseCheckPanel",
+        ["BgSkinPanelManager.PurchaseCancle"] = "PurchaseCheckPanel",
+        ["OptionCntl.ResetOK"] = "ResetPanel",
+        ["OptionCntl.ResetCancle"] = "ResetPanel",
+        ["GachaManager.EquibBtnClick"] = "EquibBtn",
+        ["GachaManager.TrashBtnClick"] = "TrashBtn",
+        ["PanelOnOffManager.HandUpgradeBtn"] = "HandUpgradeBtn",
+        ["PanelOnOffManager.PlayerInfoBtn"] = "PlayerInfoBtn",
+        ["PanelOnOffManager.ThingUpgradeBtn"] = "ThingUpgradeBtn",
+        ["PanelOnOffManager.ShopBtn"] = "ShopBtn",
     };
 
     static Dictionary<string, GameObject> named;
@@ -141,6 +179,10 @@ public static class Scenes
         if (script is BgSkinPanelManager && field == "GemText")
         {
             return "BgPurchaseGemText";
+        }
+        if (script is ChallangeMananger && field == "DestroyCountText")
+        {
+            return "DestroyCountUI";
         }
         return script is ThingUpgrade && field.StartsWith("LockImage") ? "Thing" + field : field;
     }

@@ -57,7 +57,7 @@ namespace UnityEngine
             }
         }
 
-        public static void Frame(float deltaTime)
+        public static void Frame(float deltaTime, Action press = null)
         {
             frame++;
             time += deltaTime;
@@ -67,6 +67,15 @@ namespace UnityEngine
             {
                 c.started = true;
                 Call(c, "Start");
+            }
+            try
+            {
+                // The EventSystem delivers the player's press in the Update pass, ahead of the scripts.
+                press?.Invoke();
+            }
+            catch (Exception e)
+            {
+                Report(e is TargetInvocationException ? e.InnerException : e);
             }
             foreach (Component c in live.Where(c => c.started && c.enabledNow && !c.destroyed))
             {

@@ -5,9 +5,15 @@ namespace UnityEngine.UI
 {
     public class Text : Behaviour
     {
-        public string text = "";
+        string content = "";
         public Color color = Color.white;
         public int fontSize = 14;
+
+        public string text
+        {
+            get { return content; }
+            set { content = value ?? ""; }
+        }
     }
 
     public class Image : Behaviour

@@ -21,8 +21,10 @@ public class ModeTests : GameTest
         Assert.Equal("3", Text("StartTimeText"));
         Assert.Equal("포기", Text("ChallangeText"));
         Assert.True(Playing("audioChallange"));
-        Do("wait 3.5");
+        Do("wait 3.5", "click ChallangeMananger.RewardBtn");
         Assert.False(Object("ChllangeStartPanel").activeSelf);
+        Assert.False(Object("DestroyCountUI").activeSelf);
+        Assert.Equal((1, 0L), (Data.thingStage, Data.gold));
         Do("wait 11");
         float left = Seconds();
         Assert.InRange(left, 18.9f, 19.1f);
@@ -124,9 +126,13 @@ public class ModeTests : GameTest
         Do("click ClickScreen.GoldBarModeOn", "wait 0.2");
         Assert.Equal("0/1,000", Text("HpText"));
         Data.power = 1000;
+        Data.BG = 0;
+        Data.randomBoxProbability = 100;
         long gold = Data.gold;
         Taps(1, 0.5f);
         Assert.True(Data.gold >= gold + 10 * 500);
+        Assert.Contains(Engine.Objects, o => o.name == "RandomBox(Clone)");
+        Assert.Contains("HpText: 3/10", Program.Run("show"));
         Assert.Equal("thingchopstick", Sprite("SeletedThingImage"));
         Assert.Equal("3/10", Text("HpText"));
         Assert.Equal(0f, Value("GoldBarSlider"));

@@ -103,6 +103,7 @@ public class ProgressTests : GameTest
         Do("click ThingUpgrade.PurchaseChopStickUpgrade");
         Assert.Equal("100개 격파시 추가가능", Message());
         Assert.Equal("나무젓가락\n1개", Text("ChopstickSelectText"));
+        Do("click ThingUpgrade.SelectLumber", "click ThingUpgrade.SelectTitanium", "wait 0.1");
         Assert.Equal("0/10", Text("HpText"));
     }
 

@@ -88,10 +88,10 @@ public class ScreenTests : GameTest
         Assert.True(Object("UIPanel").activeSelf);
         Do("click ClickScreen.ScreenClick", "wait 0.1");
         Assert.Equal(0, Data.gold);
-
-        Do("click PanelOnOffManager.CloseBtn", "click ClickScreen.ScreenClick");
         Assert.DoesNotContain(panels, p => Object(p).activeSelf);
         Assert.False(Object("UIPanel").activeSelf);
+
+        Do("click ClickScreen.ScreenClick");
         Assert.Equal(1, Data.gold);
     }
 
@@ -183,7 +183,8 @@ public class ScreenTests : GameTest
         StartMain();
         Data.SteelCount = 100;
         Data.SteelCountLv = 90;
-        Do("click ThingUpgrade.SelectSteel");
+        Data.thingStage = 8;
+        Do("wait 0.1", "click ThingUpgrade.SelectSteel");
         Assert.Equal(8900, Data.SteelCount);
         Assert.Contains("강철: 8900개", Text("DestroyCountText"));
 

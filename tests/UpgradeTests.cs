@@ -1,3 +1,4 @@
+using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
@@ -42,12 +43,12 @@ public class UpgradeTests : GameTest
         Assert.Equal("파워 LV.2", Text("PowerLvText"));
 
         Do("hold AddPower 1", "wait 0.5");
-        Assert.Equal(44, Data.power);
-        Assert.Equal("파워 LV.44", Text("PowerLvText"));
+        Assert.Equal(43, Data.power);
+        Assert.Equal("파워 LV.43", Text("PowerLvText"));
 
         Data.gold = 0;
         Do("click AddPower.PurchaseAddPower");
-        Assert.Equal(44, Data.power);
+        Assert.Equal(43, Data.power);
         Assert.Equal("돈이 부족함", Message());
     }
 
@@ -59,7 +60,7 @@ public class UpgradeTests : GameTest
         Do("click AutoGold.PurchaseautoGold");
         Assert.Equal("자동돈 Lv.1\n비용: 2,000원", Text("AutoGold"));
         Assert.Equal("4,010원", Text("goldText"));
-        Do("wait 1");
+        Do("wait 1.1");
         Assert.Equal("4,020원", Text("goldText"));
 
         Do("click AutoGold.PurchaseautoGold", "wait 2");
@@ -79,11 +80,11 @@ public class UpgradeTests : GameTest
         Assert.EndsWith("/110 (+2/초)", Text("HandHpText"));
 
         Do("hold HandHpBtnClickContinue 0.4", "hold HandHpRestoreBtnClickContinue 0.4");
-        Assert.Equal(170, Data.maxHandHp);
-        Assert.Equal(8f, Data.handHpRestore);
-        Assert.Equal("체력 LV.8", Text("HandHpLvText"));
-        Assert.Equal("29,000", Text("HandHPBtnText"));
-        Assert.Equal("회복력 LV.8", Text("HandHpRestoreLvText"));
+        Assert.Equal(160, Data.maxHandHp);
+        Assert.Equal(7f, Data.handHpRestore);
+        Assert.Equal("체력 LV.7", Text("HandHpLvText"));
+        Assert.Equal("22,000", Text("HandHPBtnText"));
+        Assert.Equal("회복력 LV.7", Text("HandHpRestoreLvText"));
     }
 
     [Fact]
@@ -120,14 +121,17 @@ public class UpgradeTests : GameTest
         Assert.Equal("1,100", Text("CriticalPercentageUpgradeText"));
 
         Do("hold CriticalPowerBtnClickContinue 0.4");
-        Assert.Equal(1.8f, Data.criticalPower, 3);
+        Assert.Equal(1.7f, Data.criticalPower, 3);
         Data.criticalPercentage = 995;
         Do("hold CriticalPercentageBtnClickContinue 0.4");
         Assert.Equal(1000, Data.criticalPercentage);
         Assert.Equal("최대 확률 도달!!", Text("CriticalPercentageUpgradeText"));
 
-        Do("click ClickScreen.ScreenClick", "wait 0.1", "click ClickScreen.ScreenClick", "wait 0.1", "click ClickScreen.ScreenClick", "wait 0.1");
-        Assert.Equal(5.4f, Value("HpSlider"), 3);
+        Do("click ClickScreen.ScreenClick", "wait 0.1");
+        Text number = Object("DamageText(Clone)").GetComponent<Text>();
+        Assert.Equal(("-2", 34, Color.yellow.b), (number.text, number.fontSize, number.color.b));
+        Do("click ClickScreen.ScreenClick", "wait 0.1", "click ClickScreen.ScreenClick", "wait 0.1");
+        Assert.Equal(5.1f, Value("HpSlider"), 3);
     }
 
     [Fact]
