@@ -206,7 +206,7 @@ public class BuffBtnManager : MonoBehaviour
             else if (buffAutoNum == 0)
             {
                 // Resume reschedules the end for the seconds still left. buffAutoNum goes back to
-                // 1 only after the next full AutoClick tick.
+                // 1 as soon as AutoClick starts.
                 StartCoroutine("AutoClick");          //오토클릭 코루틴 재실행
                 Invoke("ResetBuffAuto", DataCtrl.dataCtrl.buffAutoTime);          //남은 버프시간 뒤에 실행
             }
@@ -268,11 +268,11 @@ public class BuffBtnManager : MonoBehaviour
     {
         if (isBuffAuto == true)
         {
+            buffAutoNum = 1;
             GameObject.FindWithTag("clickScreen").GetComponent<ClickScreen>().ScreenClick();   //0.5초마다 ScreenClick 함수 실행
             yield return new WaitForSeconds(0.5f);
             GameObject.FindWithTag("clickScreen").GetComponent<ClickScreen>().ScreenClick();   //0.5초마다 ScreenClick 함수 실행
             DataCtrl.dataCtrl.buffAutoTime -= 1;         //1초마다 buffAutoTime 차감
-            buffAutoNum = 1;
             yield return new WaitForSeconds(0.5f);
         }
         StartCoroutine("AutoClick");

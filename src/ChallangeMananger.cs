@@ -56,6 +56,7 @@ public class ChallangeMananger : MonoBehaviour
             LoadThingKind();
             LoadThingDatas();
             ThingCountSetting();
+            GoldBarManager.goldBarManager.HpSliderSetting();
         }
         // The challenge flag is cleared on every scene start, so a challenge never survives a
         // scene change. ChallangeOn's quit branch is the only other place that sets it back to 0.
@@ -193,11 +194,13 @@ public class ChallangeMananger : MonoBehaviour
                 LoadThingKind();
                 LoadThingDatas();
                 ThingCountSetting();
+                GoldBarManager.goldBarManager.HpSliderSetting();
                 if(ClickScreen.isFever == true)
                 {
                     ClickScreen.isFever = false;
                 }
                 //버프아이템 효과 시작
+                CancelInvoke("BuffItemPlay");
                 BuffItemPlay();
                 // A 60 s cooldown follows every end of a challenge: a win, a loss or quitting. The
                 // coroutine counts it down one step per second.

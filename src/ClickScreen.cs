@@ -2841,7 +2841,7 @@ public class ClickScreen : MonoBehaviour
     /// Loads the current kind's stats into the shared fields every frame and writes the running
     /// ThingCount back into that kind's own count.
     /// </summary>
-    void HpRewardSetting()
+    public void HpRewardSetting()
     {
         // Gold bar sets no reward, so reward keeps the value from the kind that was last set.
         if(DataCtrl.dataCtrl.isGoldBar == 1){

@@ -64,7 +64,7 @@ public class CriticalUpgrade : MonoBehaviour
             GameObject.FindWithTag("challangeManager").GetComponent<ChallangeMananger>().MessageGoldLackOn();
             AudioManager.audioManager.btnNoEffectPlay();
 		}
-		else if(DataCtrl.dataCtrl.criticalPercentage == 1000){
+		else if(DataCtrl.dataCtrl.criticalPercentage >= 1000){
 			AudioManager.audioManager.btnNoEffectPlay();
 		}
 	}		
@@ -78,7 +78,7 @@ public class CriticalUpgrade : MonoBehaviour
 			CriticalPercentageUpgradeText.text = string.Format("{0:#,###0}", DataCtrl.dataCtrl.criticalPercentageCost);
 			
 		}
-		else if(DataCtrl.dataCtrl.criticalPercentage == 1000){
+		else if(DataCtrl.dataCtrl.criticalPercentage >= 1000){
 			CriticalPercentageUpgradeText.text = "최대 확률 도달!!";
 		}
 	}
@@ -95,7 +95,7 @@ public class CriticalUpgrade : MonoBehaviour
 			// Converts tenths to percent: 125 shows as 12.5% -> 12.6%.
 			CriticalPercentageInfoText.text = "치명타가 발생할 확률이 증가합니다.\n" + "(" + (DataCtrl.dataCtrl.criticalPercentage * 0.1f).ToString("0.0") + "% -> " + (DataCtrl.dataCtrl.criticalPercentage * 0.1f + 0.1f).ToString("0.0") + "%)";
 		}
-		else if (DataCtrl.dataCtrl.criticalPercentage == 1000){
+		else if (DataCtrl.dataCtrl.criticalPercentage >= 1000){
 			CriticalPercentageInfoText.text = "치명타가 발생할 확률이 증가합니다." + "\n" + "(100% 치명타 발생)";
 		}
 	}

@@ -309,10 +309,13 @@ public class GoldBarManager : MonoBehaviour
     }
     /// <summary>
     /// Restores the HP captured in SaveThingKind. It must run after LvAllZeo, which zeroes the
-    /// slider.
+    /// slider, and after the kind, its data and its count are back, so the max is the restored
+    /// kind's. As in ThingHpHandHpSetup, the max is set before the value.
     /// </summary>
     public void HpSliderSetting()
     {
+        ClickScreen.clickScreen.HpRewardSetting();
+        HpSlider.GetComponent<Slider>().maxValue = DataCtrl.dataCtrl.maxHp;
         HpSlider.GetComponent<Slider>().value = DataCtrl.dataCtrl.savedThingHp
              ;
     }

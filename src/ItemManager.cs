@@ -268,11 +268,12 @@ public class ItemManager : MonoBehaviour
 
     }
     /// <summary>
-    /// Only the tier is reset. maxHandHp keeps whatever multiplier it was last scaled by.
-    /// clothesBuff drops to 1 on the next Update.
+    /// The clothes multiplier is divided out of maxHandHp, as a purchase does, before the tier is
+    /// reset. clothesBuff drops to 1 on the next Update.
     /// </summary>
     public void TakeOffClothes()
     {
+        DataCtrl.dataCtrl.maxHandHp /= DataCtrl.dataCtrl.clothesBuff;
         DataCtrl.dataCtrl.myClothes = 0;
     }
     /// <summary>
@@ -439,11 +440,12 @@ public class ItemManager : MonoBehaviour
 
     }
     /// <summary>
-    /// Only the tier is reset. handHpRestore keeps its last scaling, and healerBuff becomes 1 on
-    /// the next Update.
+    /// The healer multiplier is divided out of handHpRestore, as a purchase does, before the tier
+    /// is reset. healerBuff becomes 1 on the next Update.
     /// </summary>
     public void TakeOffHealer()
     {
+        DataCtrl.dataCtrl.handHpRestore /= DataCtrl.dataCtrl.healerBuff;
         DataCtrl.dataCtrl.myHealer = 0;
     }
     /// <summary>
@@ -606,11 +608,12 @@ public class ItemManager : MonoBehaviour
 
     }
     /// <summary>
-    /// Only the tier is reset. criticalPercentage keeps the last bonus added, and teacherBuff
-    /// becomes 0 on the next Update.
+    /// The teacher bonus is taken off criticalPercentage, as a purchase does, before the tier is
+    /// reset. teacherBuff becomes 0 on the next Update.
     /// </summary>
     public void TakeOffTeacher()
     {
+        DataCtrl.dataCtrl.criticalPercentage -= DataCtrl.dataCtrl.teacherBuff;
         DataCtrl.dataCtrl.myTeacher = 0;
     }
     /// <summary>
@@ -664,8 +667,8 @@ public class ItemManager : MonoBehaviour
     #region COMMON GETTER and SETTER OPERATION
     /// <summary>
     /// The buff values are recomputed from the tiers every frame. This is why the glove purchases
-    /// and the TakeOff methods can set only the tier, and why a tier loaded from save data shows
-    /// its buff within one frame.
+    /// and TakeOffGloves can set only the tier, and why a tier loaded from save data shows its buff
+    /// within one frame.
     /// </summary>
     private void Update()
     {

@@ -48,19 +48,25 @@ public class ModeTests : GameTest
     public void GoldBarModePaysCoinsAndEndsWhenTheGaugeEmpties()
     {
         StartMain();
+        Data.criticalPercentage = 0;
+        Data.chopstickMaxHp = 3000;
+        Data.power = 1500;
         Data.goldBarHp = 299;
+        Do("wait 0.1");
         Taps(1, 0.2f);
+        Data.power = 1;
         Assert.Equal("Ready!", Text("GoldBarReadyText"));
         Do("click ClickScreen.GoldBarModeOn", "wait 0.2");
         Assert.Equal("thinggoldbar", Sprite("SeletedThingImage"));
         Assert.Equal("0/1,000", Text("HpText"));
         Assert.True(Playing("audioGoldBarMode"));
         Taps(1, 0.2f);
-        Assert.Equal("501원", Text("goldText"));
+        Assert.Equal("2,000원", Text("goldText"));
 
         Do("wait 8.2");
         Assert.Equal("thingchopstick", Sprite("SeletedThingImage"));
-        Assert.Equal("1/10", Text("HpText"));
+        Assert.Equal("1,500/3,000", Text("HpText"));
+        Assert.Equal(2000, Data.gold);
         Assert.Equal(0f, Value("GoldBarSlider"));
         Assert.True(Playing("audioIdle"));
         Assert.False(Playing("audioGoldBarMode"));
@@ -94,10 +100,13 @@ public class ModeTests : GameTest
     public void ChallengeFailAndGiveUpRestoreTheSavedObject()
     {
         StartMain();
+        Data.criticalPercentage = 0;
         Data.ChopstickLv = 3;
         Data.chopstickMaxHp = 30;
+        Data.power = 5;
         Taps(3, 0.2f);
-        Assert.Equal("3/30", Text("HpText"));
+        Assert.Equal("15/30", Text("HpText"));
+        long gold = Data.gold;
 
         Do("click ChallangeMananger.ChallangeOn", "wait 0.1");
         Assert.Equal("0/10", Text("HpText"));
@@ -105,15 +114,19 @@ public class ModeTests : GameTest
         Assert.True(Object("ChllangeFailPanel").activeSelf);
         Do("click ChallangeMananger.FailOKBtn", "wait 0.1");
         Assert.False(Object("ChllangeFailPanel").activeSelf);
-        Assert.Equal("3/30", Text("HpText"));
+        Assert.Equal("15/30", Text("HpText"));
         Assert.Equal(1.5f, Value("FeverSlider"));
 
         Data.ChallangeCoolTime = 0;
-        Do("wait 1", "click ChallangeMananger.ChallangeOn", "wait 0.1");
+        Data.gem = 1;
+        Do("wait 1", "click BuffBtnManager.BuffPower10", "click ChallangeMananger.ChallangeOn", "wait 0.1");
         Assert.Equal("0/10", Text("HpText"));
         Do("click ChallangeMananger.ChallangeOn", "wait 0.1");
-        Assert.Equal("3/30", Text("HpText"));
+        Assert.Equal("15/30", Text("HpText"));
+        Assert.Equal(gold, Data.gold);
         Assert.Equal("59초 후 도전가능", Text("ChallangeText"));
+        Do("wait 10");
+        Assert.InRange(Data.buffPowerTime, 18, 20);
     }
 
     [Fact]

@@ -125,12 +125,12 @@ public class ProgressTests : GameTest
         StartMain();
         Data.gem = 1;
         Data.criticalPercentage = 0;
-        Do("click BuffBtnManager.BuffAuto1min", "wait 0.6", "click BuffBtnManager.BuffAuto1min", "wait 2");
-        Assert.Equal(2, Data.gold);
+        Do("click BuffBtnManager.BuffAuto1min", "wait 0.2", "click BuffBtnManager.BuffAuto1min", "wait 2");
+        Assert.Equal(1, Data.gold);
         Assert.Equal("자동격파\n일시정지", Text("BuffAuto1minText"));
 
         Do("click BuffBtnManager.BuffAuto1min", "wait 1.9");
-        Assert.Equal(6, Data.gold);
-        Assert.Equal("58초", Text("BuffAuto1minText"));
+        Assert.Equal(5, Data.gold);
+        Assert.Equal("59초", Text("BuffAuto1minText"));
     }
 }

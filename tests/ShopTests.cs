@@ -62,8 +62,15 @@ public class ShopTests : GameTest
         Assert.Equal("100/200 (+2/초)", Text("HandHpText"));
         Assert.Contains("치명타 확률: <color=yellow>6.0%", Text("BasicInfoText"));
         Assert.Equal("<장착중인 아이템>\n장갑: G 등급 장갑\n옷: G 등급 의상\n트레이너: F 등급 트레이너\n스승: G 등급 스승", Text("ItemText"));
-        Do("click ItemManager.TakeOffGloves", "wait 0.1");
+        Do("click ItemManager.TakeOffGloves", "click ItemManager.TakeOffClothes", "click ItemManager.TakeOffHealer", "click ItemManager.TakeOffTeacher", "wait 0.1");
         Assert.Equal("1", Text("powerText"));
+        Assert.Equal("100/100 (+1/초)", Text("HandHpText"));
+        Assert.Contains("치명타 확률: <color=yellow>1.0%", Text("BasicInfoText"));
+
+        Data.gold = 200000;
+        Do("click ItemManager.PurchaseGClothes", "click ItemManager.PurchaseGTeacher", "wait 0.1");
+        Assert.Equal("100/200 (+1/초)", Text("HandHpText"));
+        Assert.Contains("치명타 확률: <color=yellow>6.0%", Text("BasicInfoText"));
     }
 
     [Fact]

@@ -126,6 +126,11 @@ public class UpgradeTests : GameTest
         Do("hold CriticalPercentageBtnClickContinue 0.4");
         Assert.Equal(1000, Data.criticalPercentage);
         Assert.Equal("최대 확률 도달!!", Text("CriticalPercentageUpgradeText"));
+        Data.criticalPercentage = 995;
+        Do("wait 0.1", "click ItemManager.PurchaseGTeacher", "click CriticalUpgrade.PurchaseCriticalPercentageUpgrade");
+        Assert.Equal(1045, Data.criticalPercentage);
+        Assert.Equal("최대 확률 도달!!", Text("CriticalPercentageUpgradeText"));
+        Assert.EndsWith("(100% 치명타 발생)", Text("CriticalPercentageInfoText"));
 
         Do("click ClickScreen.ScreenClick", "wait 0.1");
         Text number = Object("DamageText(Clone)").GetComponent<Text>();
