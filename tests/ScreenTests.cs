@@ -73,7 +73,7 @@ public class ScreenTests : GameTest
     }
 
     [Fact]
-    public void MenuPanelsOpenOneAtATimeAndBlockTapsWhileOpen()
+    public void MenuPanelsOpenOneAtATimeAndATapOnTheScreenClosesThem()
     {
         StartMain();
         Data.criticalPercentage = 0;
