@@ -34,7 +34,7 @@ public class BuffBtnManager : MonoBehaviour
     private int buffAutoTimeSec;          //10분자동 남은 초단위 시간
 
     /// <summary>
-    /// Set to 1 once AutoClick has finished a full tick, and to 0 on pause. The same button press
+    /// Set to 1 as soon as AutoClick starts, and to 0 on pause. The same button press
     /// pauses or resumes depending on this value, and the auto text shows the pause label while it
     /// is 0.
     /// </summary>

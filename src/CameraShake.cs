@@ -9,7 +9,7 @@ public class CameraShake : MonoBehaviour
     private float shakes = 0f;
     private float shakeAmount = 0.1f;
     private float decreaseShake = 0.5f;
-    private Vector2 OriginalPos;
+    private Vector3 OriginalPos;
     private bool isShaking = false;
 
     // Start is called before the first frame update
@@ -39,8 +39,8 @@ public class CameraShake : MonoBehaviour
         {
             if (shakes > 0)
             {
-                // OriginalPos is a Vector2, so assigning it back to position sets z to 0.
-                gameObject.transform.position = OriginalPos + Random.insideUnitCircle * shakeAmount;
+                // The offset is in x and y only, so the depth stays where it was.
+                gameObject.transform.position = OriginalPos + (Vector3)(Random.insideUnitCircle * shakeAmount);
                 shakes -= decreaseShake * Time.deltaTime;
             }
             else

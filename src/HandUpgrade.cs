@@ -99,9 +99,9 @@ public class HandUpgrade : MonoBehaviour
         HandHpInfoText.text = "체력 최대치가 증가합니다." + "\n(" + $"{DataCtrl.dataCtrl.maxHandHp}" + " -> " + $"{DataCtrl.dataCtrl.maxHandHp + 10 * DataCtrl.dataCtrl.clothesBuff}" + ")";
         HandHpRestoreLvText.text = "회복력 LV." + DataCtrl.dataCtrl.handHpRestorLv;
         // The current value adds the background buff proportionally. The preview adds one
-        // healerBuff step, which matches PurchaseHandHpRestore. ToString("0") rounds for display
-        // only.
-        HandHpRestoreInfoText.text = "초당 회복되는 체력량이 증가합니다." + "\n(초당 +" + (DataCtrl.dataCtrl.handHpRestore + DataCtrl.dataCtrl.handHpRestore * DataCtrl.dataCtrl.RestoreHpBgBuff).ToString("0") + " -> " + "초당 +" + (DataCtrl.dataCtrl.handHpRestore + 1f * DataCtrl.dataCtrl.healerBuff + DataCtrl.dataCtrl.handHpRestore * DataCtrl.dataCtrl.RestoreHpBgBuff).ToString("0") + ")";
+        // healerBuff step, which matches PurchaseHandHpRestore, and the background buff on it.
+        // ToString("0") rounds for display only.
+        HandHpRestoreInfoText.text = "초당 회복되는 체력량이 증가합니다." + "\n(초당 +" + (DataCtrl.dataCtrl.handHpRestore + DataCtrl.dataCtrl.handHpRestore * DataCtrl.dataCtrl.RestoreHpBgBuff).ToString("0") + " -> " + "초당 +" + (DataCtrl.dataCtrl.handHpRestore + 1f * DataCtrl.dataCtrl.healerBuff + (DataCtrl.dataCtrl.handHpRestore + 1f * DataCtrl.dataCtrl.healerBuff) * DataCtrl.dataCtrl.RestoreHpBgBuff).ToString("0") + ")";
     }
 
     /// <summary>

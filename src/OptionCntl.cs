@@ -158,12 +158,12 @@ public class OptionCntl : MonoBehaviour
         if (DataCtrl.dataCtrl.isBrokenPartsRemain == 0)
         {
             DataCtrl.dataCtrl.isBrokenPartsRemain = 1;
-            BrokenPartsText.text = "OFF";
+            BrokenPartsText.text = "ON";
         }
         else if (DataCtrl.dataCtrl.isBrokenPartsRemain == 1)
         {
             DataCtrl.dataCtrl.isBrokenPartsRemain = 0;
-            BrokenPartsText.text = "ON";
+            BrokenPartsText.text = "OFF";
         }
         AudioManager.audioManager.btnClick02EffectPlay();
     }

@@ -25,6 +25,7 @@ public class TapTests : GameTest
     {
         StartMain();
         Data.criticalPercentage = 0;
+        Object("ShakingCamera").transform.position = new Vector3(0, 0, -10);
         Do("click ClickScreen.ScreenClick", "wait 0.1");
         Assert.Equal("1원", Text("goldText"));
         Assert.Equal(1f, Value("HpSlider"));
@@ -39,6 +40,7 @@ public class TapTests : GameTest
         Assert.True(hand < 92f);
         Do("wait 2");
         Assert.True(Value("HandHpSlider") > hand + 1.5f);
+        Assert.Equal(-10f, Object("ShakingCamera").transform.position.z);
     }
 
     [Fact]
