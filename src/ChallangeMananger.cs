@@ -201,6 +201,7 @@ public class ChallangeMananger : MonoBehaviour
                 }
                 //버프아이템 효과 시작
                 CancelInvoke("BuffItemPlay");
+                BuffItemStop();
                 BuffItemPlay();
                 // A 60 s cooldown follows every end of a challenge: a win, a loss or quitting. The
                 // coroutine counts it down one step per second.

@@ -187,6 +187,16 @@ public class ClickScreen : MonoBehaviour
         // The sliders are seeded from saved values here. Until then they hold their editor
         // defaults.
         ThingHpHandHpSetup();
+        // A gold bar still set here means the game was left during gold-bar mode, so the saved
+        // object is put back as GoldBarModeDataManager.OnDisable does when the mode ends.
+        if (DataCtrl.dataCtrl.isGoldBar == 1)
+        {
+            GoldBarManager.goldBarManager.LvAllZeo();
+            GoldBarManager.goldBarManager.LoadThingKind();
+            GoldBarManager.goldBarManager.LoadThingDatas();
+            GoldBarManager.goldBarManager.ThingCountSetting();
+            GoldBarManager.goldBarManager.HpSliderSetting();
+        }
         // Starts a coroutine that swaps the fever line sprite every 0.05 s for the life of this
         // object.
         StartCoroutine("FeverLine");
@@ -549,6 +559,8 @@ public class ClickScreen : MonoBehaviour
         }else {
             isCritical = false;
         }
+        // Copied at once, so a damage number spawned by a tap outside Update shows this hit.
+        IsCriticalIsFever();
 
         if(isCritical) { // 크리티컬이 터졌을 때
             if(!isFever) { // 크리티컬이 터졌고 피버 상태가 아닐 때
@@ -2527,8 +2539,8 @@ public class ClickScreen : MonoBehaviour
     }
 
     /// <summary>
-    /// Copies this screen's critical and fever state into DataCtrl as 0 or 1 each frame for other
-    /// scripts to read.
+    /// Copies this screen's critical and fever state into DataCtrl as 0 or 1 each frame and on each
+    /// hit for other scripts to read.
     /// </summary>
     void IsCriticalIsFever() {
         if(isCritical)

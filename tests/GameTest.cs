@@ -38,6 +38,15 @@ public abstract class GameTest : IDisposable
         Do("click TitleManager.TouchToStart", "wait 0.5");
     }
 
+    // Starts the host again on this test's save file, as a player reopening the game. The old
+    // scene goes first, so what its objects write on the way out stays out of the save, as when
+    // the game ends.
+    protected void StartAgain()
+    {
+        Engine.LoadScene("Title");
+        Program.Start(prefs);
+    }
+
     protected static void Taps(int count, float apart = 0.1f)
     {
         for (int i = 0; i < count; i++)

@@ -70,6 +70,13 @@ public class ModeTests : GameTest
         Assert.Equal(0f, Value("GoldBarSlider"));
         Assert.True(Playing("audioIdle"));
         Assert.False(Playing("audioGoldBarMode"));
+
+        Data.goldBarHp = 300;
+        Do("wait 0.1", "click ClickScreen.GoldBarModeOn", "wait 0.2", "quit");
+        StartAgain();
+        StartMain();
+        Assert.Equal("thingchopstick", Sprite("SeletedThingImage"));
+        Assert.Equal("1,500/3,000", Text("HpText"));
     }
 
     [Fact]
@@ -127,6 +134,10 @@ public class ModeTests : GameTest
         Assert.Equal("59초 후 도전가능", Text("ChallangeText"));
         Do("wait 10");
         Assert.InRange(Data.buffPowerTime, 18, 20);
+
+        Data.ChallangeCoolTime = 0;
+        Do("wait 1", "click ChallangeMananger.ChallangeOn", "wait 5", "click ChallangeMananger.ChallangeOn", "wait 5");
+        Assert.InRange(Data.buffPowerTime, 10, 12);
     }
 
     [Fact]

@@ -1,4 +1,6 @@
+using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class ProgressTests : GameTest
@@ -72,6 +74,10 @@ public class ProgressTests : GameTest
         Assert.Equal(16, Data.gem);
         Assert.Equal(4, Data.gold);
         Assert.Equal("59초", Text("BuffAuto1minText"));
+        Data.criticalPercentage = 1000;
+        Do("wait 0.3");
+        Assert.Equal(Color.yellow.b, Engine.Objects.Last(o => o.name == "DamageText(Clone)").GetComponent<Text>().color.b);
+        Data.criticalPercentage = 0;
 
         Do("click BuffBtnManager.BuffPower10");
         Assert.Equal(15, Data.gem);

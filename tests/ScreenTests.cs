@@ -5,12 +5,6 @@ using Xunit;
 
 public class ScreenTests : GameTest
 {
-    // Starts the host again on this test's save file, as a player reopening the game.
-    void StartAgain()
-    {
-        Program.Start(prefs);
-    }
-
     [Fact]
     public void OptionsToggleLabelsSoundsAndMusicAndReviewPaysOnce()
     {
