@@ -316,8 +316,7 @@ public class GoldBarManager : MonoBehaviour
     {
         ClickScreen.clickScreen.HpRewardSetting();
         HpSlider.GetComponent<Slider>().maxValue = DataCtrl.dataCtrl.maxHp;
-        HpSlider.GetComponent<Slider>().value = DataCtrl.dataCtrl.savedThingHp
-             ;
+        HpSlider.GetComponent<Slider>().value = DataCtrl.dataCtrl.savedThingHp;
     }
     /// <summary>
     /// Runs every frame, so gold-bar stats follow thingStage and the gem reward even outside the
