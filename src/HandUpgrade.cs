@@ -44,8 +44,7 @@ public class HandUpgrade : MonoBehaviour
         }
         else
         {
-            GameObject challangeManager = GameObject.FindWithTag("challangeManager");
-            challangeManager.GetComponent<ChallangeMananger>().MessageGoldLackOn();
+            GameObject.FindWithTag("challangeManager").GetComponent<ChallangeMananger>().MessageGoldLackOn();
             AudioManager.audioManager.btnNoEffectPlay();
         }
     }
@@ -65,8 +64,7 @@ public class HandUpgrade : MonoBehaviour
         }
         else
         {
-            GameObject challangeManager = GameObject.FindWithTag("challangeManager");
-            challangeManager.GetComponent<ChallangeMananger>().MessageGoldLackOn();
+            GameObject.FindWithTag("challangeManager").GetComponent<ChallangeMananger>().MessageGoldLackOn();
             AudioManager.audioManager.btnNoEffectPlay();
         }
     }
