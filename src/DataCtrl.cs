@@ -483,7 +483,7 @@ public class DataCtrl : MonoBehaviour {
     }
 
     /// <summary>
-    /// The existing comment means the current kind. It defaults to 1, like thingStage.
+    /// The current kind. It defaults to 1, like thingStage.
     /// </summary>
     public int thingCondition // 현재 종류
     {
